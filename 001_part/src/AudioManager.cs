@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class AudioManager : MonoBehaviour
+{
+    /// <summary>
+    /// Static array shared by every script; its indexes choose which sound plays.
+    /// </summary>
+    public static AudioSource[] audioManag;
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class CheckPoint : MonoBehaviour
+{
+    public bool Activated;
+
+    public static GameObject[] CheckPointlist;
+
+    /// <summary>
+    /// Returns the first activated checkpoint in list order, or the world origin if none is
+    /// activated.
+    /// </summary>
+    public static Vector3 GetActiveCheckPointposition()
+    {
+        // CheckPointlist must be filled beforehand, and every entry needs a CheckPoint component.
+        foreach (GameObject go in CheckPointlist)
+        {
+            
+            CheckPoint CP  = go.GetComponent<CheckPoint>();
+            if (CP.Activated)
+
+                return go.transform.position;
+        }
+
+        return new Vector3(0, 0, 0);
+
+    }
+
+   
+}

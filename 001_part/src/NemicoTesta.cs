@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class NemicoTesta : MonoBehaviour
+{
+    public Animator anim;
+
+    /// <summary>
+    /// Refers to the whole enemy object, separate from this component's own object.
+    /// </summary>
+    public GameObject TuttoilNemico;
+    
+}

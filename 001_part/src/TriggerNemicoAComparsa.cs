@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class triggerNemicoAComparsa : MonoBehaviour
+{
+    public Animator anim;
+    /// <summary>
+    /// Must point to the enemy whose ActiveTrap coroutine should run.
+    /// </summary>
+    public NemicoAComparsa enemyRef;
+
+
+}

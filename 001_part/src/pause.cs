@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.SceneManagement; // Per la funzionalità di caricamento delle scene
+
+public class pause : MonoBehaviour
+{
+    public GameObject pauseMenu; // Assegnare nell'Inspector
+
+    // Metodo per riprendere il gioco
+    public void Resume()
+    {
+        pauseMenu.SetActive(false); // Nasconde il menu di pausa
+        // Restores normal speed, undoing a timeScale of zero set while paused.
+        Time.timeScale = 1f; // Riprendi il tempo del gioco
+    }
+
+    // Metodo per tornare al menu principale
+    public void PlayGame(string sceneName)
+    {
+        // Time.timeScale is not changed here, so the new scene keeps its current value.
+        SceneManager.LoadScene(sceneName); // Carica la scena del menu principale
+    }
+}
