@@ -3,7 +3,7 @@ using static GameManager;
 using static AudioManager;
 using UnityEngine.SceneManagement;
 
-public class PlayerController : MonoBehaviour
+public partial class PlayerController : MonoBehaviour
 {
     public float speed;
     public float jumpForce;

@@ -3,21 +3,13 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public class PlayerController : MonoBehaviour
+public partial class PlayerController : MonoBehaviour
 {
     private Rigidbody2D rb;
-    public float speed;
     private float jumpTimeCounter;
     private bool jumping;
-    public float jumpForce;
     private bool isGrounded = true;
-    public Transform groundCheck;
-    public float checkRadius;
-    public LayerMask whatIsGround;
     private int extraJump;
-    public int extraJumpValue;
-    public Animator anim;
-    public static bool isDead;
 
     void Start()
     {
@@ -81,13 +73,5 @@ public class PlayerController : MonoBehaviour
         yield return null;
     }
 
-    public void Jump() 
-    {
-        jumpTimeCounter = 0.3f;
-        // Replaces the whole velocity, so horizontal speed is zeroed on jump.
-        rb.velocity = Vector2.up * jumpForce;
-        jumping= true;
-       
-    }
 
 }
