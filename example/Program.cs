@@ -77,6 +77,7 @@ public static class Program
         Walk(2);
         Show("right arrow 2 s: past the second checkpoint");
         var pauseScript = Object.FindFirstObjectByType<pause>();
+        pauseScript.Pause();
         Walk(1);
         Show("Pause, then right arrow 1 s: nothing moves");
         pauseScript.Resume();

@@ -6,4 +6,9 @@ public class AudioManager : MonoBehaviour
     /// Static array shared by every script; its indexes choose which sound plays.
     /// </summary>
     public static AudioSource[] audioManag;
+
+    void Awake()
+    {
+        audioManag = gameObject.GetComponents<AudioSource>();
+    }
 }

@@ -5,6 +5,13 @@ public class pause : MonoBehaviour
 {
     public GameObject pauseMenu; // Assegnare nell'Inspector
 
+    // Metodo per mettere in pausa il gioco
+    public void Pause()
+    {
+        pauseMenu.SetActive(true); // Mostra il menu di pausa
+        Time.timeScale = 0f; // Ferma il tempo del gioco
+    }
+
     // Metodo per riprendere il gioco
     public void Resume()
     {

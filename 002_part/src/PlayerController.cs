@@ -18,6 +18,11 @@ public partial class PlayerController : MonoBehaviour
 
     void Update()
     {
+        isGrounded = Physics2D.OverlapCircle(groundCheck.position, checkRadius, whatIsGround);
+        if (isGrounded)
+            anim.SetBool("IsJumping", false);
+        rb.linearVelocity = new Vector2(Input.GetAxis("Horizontal") * speed, rb.linearVelocity.y);
+        Jump();
    
   
         // While airborne extraJumpValue is forced to zero, so the first branch below fires on
