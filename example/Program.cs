@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 
 public static class Program
 {
-    static T Find<T>() => UnityEngine.Object.FindFirstObjectByType<T>();
+    public static T Find<T>() => UnityEngine.Object.FindFirstObjectByType<T>();
 
     static void Show(string step)
     {
@@ -19,7 +19,7 @@ public static class Program
             + $"vy {player.GetComponent<Rigidbody2D>().linearVelocity.y:0.00}, IsJumping {player.anim.GetBool("IsJumping")}, "
             + $"state {player.anim.state}, jump sound {AudioManager.audioManag[1].isPlaying}, morte {player.anim.GetBool("morte")}, "
             + $"isDead {PlayerController.isDead}\n   Moneta {GameManager.Moneta}, Vita {GameManager.Vita}, "
-            + $"active checkpoint {(CheckPoint.CheckPointlist == null ? "(no list)" : CheckPoint.GetActiveCheckPointposition())}, "
+            + $"active checkpoint {CheckPoint.GetActiveCheckPointposition()}, "
             + $"camera {Find<CameraFollow>().transform.position}, Nemico {(enemy ? enemy.transform.position : "gone")}, "
             + $"trap {Find<NemicoAComparsa>().transform.position}");
     }
@@ -52,8 +52,8 @@ public static class Program
         Hold(Engine.FrameTime, KeyCode.X);
         Show("X: jumps again");
         Engine.Run(2);
-        Hold(1, KeyCode.RightArrow);
-        Show("right arrow 1 s: past the first checkpoint");
+        Hold(0.9f, KeyCode.RightArrow);
+        Show("right arrow 0.9 s: past the first checkpoint");
         Hold(0.3f, KeyCode.RightArrow);
         Show("right arrow 0.3 s: into the trap's trigger, the trap comes out");
         Engine.Run(0.5f);

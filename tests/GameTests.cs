@@ -1,15 +1,16 @@
+using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
-using Object = UnityEngine.Object;
+using static Program;
 
 // The engine stand-in's state is static, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Each test starts in a new Scena1, built by the example's scene builder.</summary>
+// Each test starts in a new Scena1, built by the example's scene builder.
 public class GameTests
 {
-    static PlayerController Player => Object.FindFirstObjectByType<PlayerController>();
+    static PlayerController Player => Find<PlayerController>();
 
     public GameTests()
     {
@@ -32,11 +33,17 @@ public class GameTests
         Engine.Key(key, false);
     }
 
+    static void PlayerTo(Vector3 position)
+    {
+        Player.transform.position = position;
+        Engine.Frame();
+    }
+
     [Fact]
     public void MenuPlayLoadsTheLevelAndQuitQuits()
     {
         Load("Menu");
-        var mainMenu = Object.FindFirstObjectByType<menu>();
+        var mainMenu = Find<menu>();
         mainMenu.PlayGame("Scena1");
         Engine.Frame();
         Assert.Equal("Scena1", Engine.Scene);
@@ -48,7 +55,7 @@ public class GameTests
     [Fact]
     public void PauseStopsTimeAndResumeRestoresItThenMenuGoesBack()
     {
-        var pauseScript = Object.FindFirstObjectByType<pause>();
+        var pauseScript = Find<pause>();
         pauseScript.Pause();
         Assert.True(pauseScript.pauseMenu.activeSelf);
         Hold(KeyCode.RightArrow, 1);
@@ -89,8 +96,7 @@ public class GameTests
     public void FallingBelowMinus50DiesAndRestartsTheLevelAfter4Seconds()
     {
         var fallen = Player;
-        fallen.transform.position = new Vector3(0, -51, 0);
-        Engine.Frame();
+        PlayerTo(new Vector3(0, -51, 0));
         Assert.True(fallen.anim.GetBool("morte"));
         Assert.True(PlayerController.isDead);
         Engine.Run(3.9f);
@@ -98,5 +104,63 @@ public class GameTests
         Engine.Run(0.2f);
         Assert.NotSame(fallen, Player);
         Assert.Equal("Scena1", Engine.Scene);
+    }
+
+    [Fact]
+    public void CheckPointGivesTheOriginThenTheFirstActivatedInListOrder()
+    {
+        Assert.Equal(new Vector3(0, 0, 0), CheckPoint.GetActiveCheckPointposition());
+        PlayerTo(new Vector3(25, 0.5f, 0));
+        Assert.Equal(new Vector3(25, 1, 0), CheckPoint.GetActiveCheckPointposition());
+        PlayerTo(new Vector3(8, 0.5f, 0));
+        Assert.Equal(new Vector3(8, 1, 0), CheckPoint.GetActiveCheckPointposition());
+    }
+
+    [Fact]
+    public void PickupsAddACoinAndALifeAndDisappear()
+    {
+        int moneta = GameManager.Moneta, vita = GameManager.Vita;
+        Hold(KeyCode.RightArrow, 1);
+        Assert.Equal(moneta + 1, GameManager.Moneta);
+        Assert.Equal(vita + 1, GameManager.Vita);
+        Assert.Null(Find<Collezionabile>());
+    }
+
+    [Fact]
+    public void NemicoPatrolsFromPos1ToPos2()
+    {
+        var enemy = Find<Nemico>();
+        Engine.Run(1);
+        Assert.Equal(enemy.pos1.position.x, enemy.transform.position.x, 0);
+        Engine.Run(2);
+        Assert.Equal(enemy.pos2.position.x, enemy.transform.position.x, 0);
+    }
+
+    [Fact]
+    public void TouchingTheHeadRemovesTheWholeEnemy()
+    {
+        PlayerTo(Find<NemicoTesta>().transform.position);
+        Assert.Null(Find<Nemico>());
+        Assert.Null(Find<NemicoTesta>());
+    }
+
+    [Fact]
+    public void TheTrapTriggerBringsTheEnemyOutToPos1AndBack()
+    {
+        var trap = Find<NemicoAComparsa>();
+        PlayerTo(new Vector3(11, 0.5f, 0));
+        var highest = trap.transform.position.y;
+        for (var frame = 0; frame < 60; frame++, Engine.Frame())
+            highest = Math.Max(highest, trap.transform.position.y);
+        Assert.Equal(trap.pos1.position.y, highest);
+        Assert.Equal(trap.startpos.position, trap.transform.position);
+    }
+
+    [Fact]
+    public void CameraKeepsThePlayerPlusItsOffsets()
+    {
+        Hold(KeyCode.RightArrow, 1);
+        var camera = Find<CameraFollow>();
+        Assert.Equal(Player.transform.position + new Vector3(camera.offsetX, camera.offsetY, camera.offsetZ), camera.transform.position);
     }
 }

@@ -12,6 +12,11 @@ public class CameraFollow : MonoBehaviour
     public float offsetY;
     public float offsetZ;
 
+    void LateUpdate()
+    {
+        transform.position = Player.position + new Vector3(offsetX, offsetY, offsetZ);
+    }
+
 
 
 

@@ -6,6 +6,17 @@ public class CheckPoint : MonoBehaviour
 
     public static GameObject[] CheckPointlist;
 
+    void Start()
+    {
+        CheckPointlist = GameObject.FindGameObjectsWithTag("CheckPoint");
+    }
+
+    void OnTriggerEnter2D(Collider2D other)
+    {
+        if (other.gameObject.CompareTag("Player"))
+            Activated = true;
+    }
+
     /// <summary>
     /// Returns the first activated checkpoint in list order, or the world origin if none is
     /// activated.

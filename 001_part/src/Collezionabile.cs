@@ -7,6 +7,17 @@ public class Collezionabile : MonoBehaviour
     /// </summary>
     public bool isLife;
 
+    void OnTriggerEnter2D(Collider2D other)
+    {
+        if (!other.gameObject.CompareTag("Player"))
+            return;
+        if (isLife)
+            GameManager.Vita++;
+        else
+            GameManager.Moneta++;
+        Destroy(gameObject);
+    }
+
 
 
 

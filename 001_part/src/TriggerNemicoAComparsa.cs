@@ -8,5 +8,11 @@ public class triggerNemicoAComparsa : MonoBehaviour
     /// </summary>
     public NemicoAComparsa enemyRef;
 
+    void OnTriggerEnter2D(Collider2D other)
+    {
+        if (other.gameObject.CompareTag("Player"))
+            StartCoroutine(enemyRef.ActiveTrap());
+    }
+
 
 }
