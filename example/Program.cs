@@ -24,7 +24,7 @@ public static class Program
             + $"trap {Find<NemicoAComparsa>().transform.position}");
     }
 
-    static void Hold(float seconds, params KeyCode[] keys)
+    public static void Hold(float seconds, params KeyCode[] keys)
     {
         Array.ForEach(keys, key => Engine.Key(key, true));
         Engine.Run(seconds);

@@ -26,13 +26,6 @@ public class GameTests
         Engine.Frame();
     }
 
-    static void Hold(KeyCode key, float seconds)
-    {
-        Engine.Key(key, true);
-        Engine.Run(seconds);
-        Engine.Key(key, false);
-    }
-
     static void PlayerTo(Vector3 position)
     {
         Player.transform.position = position;
@@ -58,7 +51,7 @@ public class GameTests
         var pauseScript = Find<pause>();
         pauseScript.Pause();
         Assert.True(pauseScript.pauseMenu.activeSelf);
-        Hold(KeyCode.RightArrow, 1);
+        Hold(1, KeyCode.RightArrow);
         Assert.Equal(0, Player.transform.position.x);
         pauseScript.Resume();
         Assert.False(pauseScript.pauseMenu.activeSelf);
@@ -71,24 +64,24 @@ public class GameTests
     [Fact]
     public void RightArrowWalksAtSpeed()
     {
-        Hold(KeyCode.RightArrow, 1);
+        Hold(1, KeyCode.RightArrow);
         Assert.Equal(Player.speed, Player.transform.position.x, 0);
     }
 
     [Fact]
     public void XJumpsWithItsSoundAndNotAgainUntilLanded()
     {
-        Hold(KeyCode.X, Engine.FrameTime);
+        Hold(Engine.FrameTime, KeyCode.X);
         Assert.True(Player.anim.GetBool("IsJumping"));
         Assert.True(AudioManager.audioManag[1].isPlaying);
         Engine.Run(0.3f);
         var body = Player.GetComponent<Rigidbody2D>();
         var rising = body.linearVelocity.y;
-        Hold(KeyCode.X, Engine.FrameTime);
+        Hold(Engine.FrameTime, KeyCode.X);
         Assert.True(body.linearVelocity.y < rising);
         Engine.Run(2);
         Assert.False(Player.anim.GetBool("IsJumping"));
-        Hold(KeyCode.X, Engine.FrameTime);
+        Hold(Engine.FrameTime, KeyCode.X);
         Assert.True(body.linearVelocity.y > rising);
     }
 
@@ -120,7 +113,7 @@ public class GameTests
     public void PickupsAddACoinAndALifeAndDisappear()
     {
         int moneta = GameManager.Moneta, vita = GameManager.Vita;
-        Hold(KeyCode.RightArrow, 1);
+        Hold(1, KeyCode.RightArrow);
         Assert.Equal(moneta + 1, GameManager.Moneta);
         Assert.Equal(vita + 1, GameManager.Vita);
         Assert.Null(Find<Collezionabile>());
@@ -159,7 +152,7 @@ public class GameTests
     [Fact]
     public void CameraKeepsThePlayerPlusItsOffsets()
     {
-        Hold(KeyCode.RightArrow, 1);
+        Hold(1, KeyCode.RightArrow);
         var camera = Find<CameraFollow>();
         Assert.Equal(Player.transform.position + new Vector3(camera.offsetX, camera.offsetY, camera.offsetZ), camera.transform.position);
     }
