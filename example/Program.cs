@@ -71,9 +71,10 @@ public static class Program
         Show("right arrow 6 s: off the end of the level and below -50");
         Engine.Run(4);
         Show("4 s later: the level restarts");
+        Find<pause>().Pause();
         Find<pause>().PlayGame("Menu");
         Engine.Frame();
-        Show("PlayGame(\"Menu\"): back to the main menu");
+        Show("Pause, then PlayGame(\"Menu\"): back to the main menu, time running");
         Find<menu>().QuitGame();
         Show("Quit");
     }

@@ -56,9 +56,11 @@ public class GameTests
         pauseScript.Resume();
         Assert.False(pauseScript.pauseMenu.activeSelf);
         Assert.Equal(1, Time.timeScale);
+        pauseScript.Pause();
         pauseScript.PlayGame("Menu");
         Engine.Frame();
         Assert.Equal("Menu", Engine.Scene);
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Fact]

@@ -23,7 +23,7 @@ public class pause : MonoBehaviour
     // Metodo per tornare al menu principale
     public void PlayGame(string sceneName)
     {
-        // Time.timeScale is not changed here, so the new scene keeps its current value.
+        Time.timeScale = 1f; // Riprendi il tempo del gioco
         SceneManager.LoadScene(sceneName); // Carica la scena del menu principale
     }
 }
