@@ -1,5 +1,5 @@
 // The start: does the engine's part that the editor and a player would do. It loads the menu, then plays
-// through every job with the keys and buttons a player would use, printing after each step what changed.
+// through the game with the keys and buttons a player would use, printing after each step what changed.
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
