@@ -41,7 +41,7 @@ public static class Scenes
         controller.jumpForce = 8;
         controller.groundCheck = new GameObject("groundCheck").transform;
         controller.groundCheck.parent = player.transform;
-        controller.groundCheck.position = new Vector3(0, 0, 0);
+        controller.groundCheck.position = Vector3.zero;
         controller.checkRadius = 0.05f;
         controller.whatIsGround = 1 << GroundLayer;
 

@@ -104,7 +104,7 @@ public class GameTests
     [Fact]
     public void CheckPointGivesTheOriginThenTheFirstActivatedInListOrder()
     {
-        Assert.Equal(new Vector3(0, 0, 0), CheckPoint.GetActiveCheckPointposition());
+        Assert.Equal(Vector3.zero, CheckPoint.GetActiveCheckPointposition());
         PlayerTo(new Vector3(25, 0.5f, 0));
         Assert.Equal(new Vector3(25, 1, 0), CheckPoint.GetActiveCheckPointposition());
         PlayerTo(new Vector3(8, 0.5f, 0));

@@ -33,7 +33,7 @@ public class CheckPoint : MonoBehaviour
                 return go.transform.position;
         }
 
-        return new Vector3(0, 0, 0);
+        return Vector3.zero;
 
     }
 
